@@ -1,0 +1,32 @@
+namespace PABCSystem
+{
+    /// <summary>
+    /// The console input and output contract; each read overload fills its argument by reference,
+    /// and readln moves input past the rest of the current line.
+    /// </summary>
+    public interface IOSystem
+    {
+        /// <summary>
+        /// peek looks at the next input character, while read_symbol consumes it.
+        /// </summary>
+        int peek();
+        char read_symbol();
+        void read(ref int x);
+        void read(ref double x);
+        void read(ref char x);
+        void read(ref string x);
+        void read(ref byte x);
+        void read(ref sbyte x);
+        void read(ref short x);
+        void read(ref ushort x);
+        void read(ref uint x);
+        void read(ref long x);
+        void read(ref ulong x);
+        void read(ref float x);
+        void read(ref bool x);
+        void readln();
+        void write(object obj);
+        unsafe void write(void* p);
+        void writeln();
+    }
+}
