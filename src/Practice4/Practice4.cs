@@ -17,6 +17,15 @@ namespace Practice4
         public static int MinComfort;
         public static int MaxComfort;
         public static bool Initialized;
+        public static CarList spisok;
+        public static RatingList p;
+
+        public static void Main()
+        {
+            EnsureInitialized();
+            CreateStorage();
+            RunCarCatalog();
+        }
 
         public static void RunCarCatalog()
         {

@@ -6,6 +6,8 @@ namespace Practice4
 {
     public sealed partial class CarList : IEnumerable, IEnumerable<Practice4.Car>
     {
+        public Practice4.Car[] NullBasedArray;
+
         public CarList()
         {
             // Fixed capacity of 99; every method here assumes that length.
@@ -74,6 +76,8 @@ namespace Practice4
 
     public sealed partial class RatingList : IEnumerable, IEnumerable<int>
     {
+        public int[] NullBasedArray;
+
         /// <summary>
         /// A fresh list holds 99 zeros, which lies outside the 1..3 grade range.
         /// </summary>
