@@ -12,7 +12,7 @@ namespace Practice4
             public int price;
             public int benz;
             public int period;
-            public string safety;
+            public string comfort;
 
             /// <summary>
             /// Sets up an empty slot: both strings empty rather than null.
@@ -20,13 +20,13 @@ namespace Practice4
             public void ag()
             {
                 marka = "";
-                safety = "";
+                comfort = "";
             }
 
             public static bool operator ==(Car left, Car right)
             {
                 return left.marka == right.marka && left.price == right.price && left.benz == right.benz
-                    && left.period == right.period && left.safety == right.safety;
+                    && left.period == right.period && left.comfort == right.comfort;
             }
 
             public static bool operator !=(Car left, Car right)

@@ -53,18 +53,18 @@ namespace Practice4
                 Write("Введите комфортность автомобиля(где 1-отличная, 2-хорошая, 3-удовлетворительная): ");
                 Read(ref p.NullBasedArray[LoopIndex - 1]);
                 Readln();
-                // The numeric grade stays in p for range filtering, while safety keeps only its
+                // The numeric grade stays in p for range filtering, while comfort keeps only its
                 // text for display; both must be written for the same index.
                 switch (p.NullBasedArray[LoopIndex - 1])
                 {
                     case 1:
-                        spisok.NullBasedArray[LoopIndex - 1].safety = "отличная";
+                        spisok.NullBasedArray[LoopIndex - 1].comfort = "отличная";
                         break;
                     case 2:
-                        spisok.NullBasedArray[LoopIndex - 1].safety = "хорошая";
+                        spisok.NullBasedArray[LoopIndex - 1].comfort = "хорошая";
                         break;
                     case 3:
-                        spisok.NullBasedArray[LoopIndex - 1].safety = "удовлетворительная";
+                        spisok.NullBasedArray[LoopIndex - 1].comfort = "удовлетворительная";
                         break;
                     // Any grade other than 1, 2 or 3 ends the whole method, so no table or
                     // filtering follows, and cars already entered are left in the arrays.
@@ -87,7 +87,7 @@ namespace Practice4
                 // Column widths 39, 11, 9, 20 and 18 match the dash runs between the box corners
                 // above, so changing one means redrawing every border line.
                 Writeln('│', FormatValue(spisok.NullBasedArray[LoopIndex - 1].marka, 39), '│', FormatValue(spisok.NullBasedArray[LoopIndex - 1].price, 11), '│',
-                        FormatValue(spisok.NullBasedArray[LoopIndex - 1].benz, 9), '│', FormatValue(spisok.NullBasedArray[LoopIndex - 1].period, 20), '│', FormatValue(spisok.NullBasedArray[LoopIndex - 1].safety, 18), '│');
+                        FormatValue(spisok.NullBasedArray[LoopIndex - 1].benz, 9), '│', FormatValue(spisok.NullBasedArray[LoopIndex - 1].period, 20), '│', FormatValue(spisok.NullBasedArray[LoopIndex - 1].comfort, 18), '│');
             }
             Writeln("└───────────────────────────────────────┴───────────┴─────────┴────────────────────┴──────────────────┘");
             Writeln();
@@ -123,7 +123,7 @@ namespace Practice4
                     Writeln(spisok.NullBasedArray[LoopIndex - 1].marka, " со стоимостью: ", spisok.NullBasedArray[LoopIndex - 1].price,
                             "т.р, с расходом: ", spisok.NullBasedArray[LoopIndex - 1].benz,
                             "литров, надежностью: ", spisok.NullBasedArray[LoopIndex - 1].period,
-                            "лет и комфортностью: ", spisok.NullBasedArray[LoopIndex - 1].safety);
+                            "лет и комфортностью: ", spisok.NullBasedArray[LoopIndex - 1].comfort);
                 }
             }
         }

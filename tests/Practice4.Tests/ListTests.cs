@@ -9,9 +9,9 @@ namespace Practice4.Tests
         public void CarListHoldsEmptySlotsAndItsCloneComparesByEverySlot()
         {
             CarList list = new CarList();
-            Assert.Equal(99, list.Count(car => car.marka == "" && car.safety == ""));
+            Assert.Equal(99, list.Count(car => car.marka == "" && car.comfort == ""));
             list.NullBasedArray[98].marka = "Lada";
-            list.NullBasedArray[98].safety = "хорошая";
+            list.NullBasedArray[98].comfort = "хорошая";
 
             CarList copy = list.Clone();
             Assert.True(copy == list);
