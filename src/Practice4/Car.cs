@@ -17,7 +17,7 @@ namespace Practice4
             /// <summary>
             /// Sets up an empty slot: both strings empty rather than null.
             /// </summary>
-            public void ag()
+            public void Init()
             {
                 marka = "";
                 comfort = "";

@@ -16,7 +16,7 @@ namespace Practice4
             {
                 // Each element is set up in place through its array slot, so the call acts on the
                 // stored struct rather than on a copy.
-                NullBasedArray[index].ag();
+                NullBasedArray[index].Init();
             }
         }
 
