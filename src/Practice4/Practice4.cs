@@ -18,7 +18,7 @@ namespace Practice4
         public static int MaxComfort;
         public static bool Initialized;
         public static CarList spisok;
-        public static RatingList p;
+        public static RatingList ratings;
 
         public static void Main()
         {
@@ -51,11 +51,11 @@ namespace Practice4
                 Read(ref spisok.NullBasedArray[LoopIndex - 1].period);
                 Readln();
                 Write("Введите комфортность автомобиля(где 1-отличная, 2-хорошая, 3-удовлетворительная): ");
-                Read(ref p.NullBasedArray[LoopIndex - 1]);
+                Read(ref ratings.NullBasedArray[LoopIndex - 1]);
                 Readln();
-                // The numeric grade stays in p for range filtering, while comfort keeps only its
+                // The numeric grade stays in ratings for range filtering, while comfort keeps only its
                 // text for display; both must be written for the same index.
-                switch (p.NullBasedArray[LoopIndex - 1])
+                switch (ratings.NullBasedArray[LoopIndex - 1])
                 {
                     case 1:
                         spisok.NullBasedArray[LoopIndex - 1].comfort = "отличная";
@@ -117,7 +117,7 @@ namespace Practice4
                 if ((spisok.NullBasedArray[LoopIndex - 1].price >= MinPrice) && (spisok.NullBasedArray[LoopIndex - 1].price <= MaxPrice)
                     && (spisok.NullBasedArray[LoopIndex - 1].benz >= MinFuel) && (spisok.NullBasedArray[LoopIndex - 1].benz <= MaxFuel)
                     && (spisok.NullBasedArray[LoopIndex - 1].period >= MinPeriod) && (spisok.NullBasedArray[LoopIndex - 1].period <= MaxPeriod)
-                    && (p.NullBasedArray[LoopIndex - 1] >= MinComfort) && (p.NullBasedArray[LoopIndex - 1] <= MaxComfort))
+                    && (ratings.NullBasedArray[LoopIndex - 1] >= MinComfort) && (ratings.NullBasedArray[LoopIndex - 1] <= MaxComfort))
                 {
                     Writeln();
                     Writeln(spisok.NullBasedArray[LoopIndex - 1].marka, " со стоимостью: ", spisok.NullBasedArray[LoopIndex - 1].price,
@@ -155,7 +155,7 @@ namespace Practice4
         public static void CreateStorage()
         {
             if (ReferenceEquals(spisok, null)) spisok = new CarList();
-            if (ReferenceEquals(p, null)) p = new RatingList();
+            if (ReferenceEquals(ratings, null)) ratings = new RatingList();
         }
     }
 }
