@@ -44,7 +44,7 @@ namespace Practice4
 
         IEnumerator IEnumerable.GetEnumerator()
         {
-            return ((IEnumerable)NullBasedArray).GetEnumerator();
+            return NullBasedArray.GetEnumerator();
         }
 
         public IEnumerator<Practice4.Car> GetEnumerator()
@@ -105,7 +105,7 @@ namespace Practice4
 
         IEnumerator IEnumerable.GetEnumerator()
         {
-            return ((IEnumerable)NullBasedArray).GetEnumerator();
+            return NullBasedArray.GetEnumerator();
         }
 
         public IEnumerator<int> GetEnumerator()
